@@ -17,7 +17,7 @@ namespace Microsoft.SmallBasic.Library
 
     internal static double Number(Primitive primitive) => double.TryParse(primitive.text, out double number) ? number : 0;
 
-    public static Primitive operator +(Primitive left, Primitive right) => double.TryParse(left.text, out double first) && double.TryParse(right.text, out double second) ? (Primitive) (first + second) : left.text + right.text;
+    public static Primitive operator +(Primitive left, Primitive right) => double.TryParse(left.text, out double first) && double.TryParse(right.text, out double second) ? first + second : left.text + right.text;
 
     public static Primitive operator >(Primitive left, Primitive right) => Number(left) > Number(right);
 
